@@ -120,6 +120,7 @@ namespace fireWallParser
             if (res == DialogResult.OK)
             {
                 tbKerioPath.Text = ofdKerio.FileName;
+                flagK = true;
                 kerioLog = KerioFileReader(ofdKerio.FileName);
                 toolStripStatusLabel1.Text = $"Kerio DB loaded: Total records {kerioLog.Count}";
 
@@ -129,7 +130,6 @@ namespace fireWallParser
                     tbOutput.Text += Environment.NewLine + n.ToString() + "," + line.ipForAgnitum;
                     n++;
                 }
-                flagK = true;
                 if (flagA == true && flagK == true)
                     bConvert.Enabled = true;
             }
@@ -141,11 +141,11 @@ namespace fireWallParser
             if (res == DialogResult.OK)
             {
                 tbAgnitumPath.Text = ofdAgnitum.FileName;
+                flagA = true;
                 agnitumLog = AgnitumFileReader(ofdAgnitum.FileName);
                 toolStripStatusLabel1.Text = $"Agnitum DB loaded: Total records {agnitumLog.Count}";
                 foreach (AgnitumLog line in agnitumLog)
                     tbOutput.Text += Environment.NewLine + line.ToString();
-                flagA = true;
                 if (flagA == true && flagK == true)
                     bConvert.Enabled = true;
             }
@@ -170,7 +170,7 @@ namespace fireWallParser
             }
             tbOutput.Text = Environment.NewLine + $"Total imported: {n2-n1}";
 
-            string appendFilePath = DateTime.Now.ToShortDateString() + "_ForAgnitum.txt";
+            string appendFilePath = DateTime.Now.ToShortDateString().Replace('/', '.') + "_ForAgnitum.txt";
             using (StreamWriter sw = new StreamWriter(appendFilePath))
             {
                 foreach (AgnitumLog item in agnitumLog)
