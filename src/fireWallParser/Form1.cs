@@ -64,6 +64,7 @@ namespace fireWallParser
                         MessageBox.Show("File not Agnitum format");
                         tbAgnitumPath.Text = "";
                         flagA = false;
+                        bConvert.Enabled = false;
                         break;
                     }
                 }
@@ -108,6 +109,7 @@ namespace fireWallParser
                         MessageBox.Show("File not Kerio format");
                         tbKerioPath.Text = "";
                         flagK = false;
+                        bConvert.Enabled = false;
                         break;
                     }
                 }

@@ -90,11 +90,13 @@ namespace fireWallParser.Tests
                 };
                 form.Controls[pathBox].Text = "log.txt";
                 Field(flag).SetValue(form, true);
+                form.Controls["bConvert"].Enabled = true;
                 closer.Start();
                 Call(form, reader, TempFile("first", "second"));
                 Assert.Equal(1, closed);
                 Assert.False((bool)Field(flag).GetValue(form));
                 Assert.Equal("", form.Controls[pathBox].Text);
+                Assert.False(form.Controls["bConvert"].Enabled);
             }
         }
 
