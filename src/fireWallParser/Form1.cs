@@ -23,7 +23,6 @@ namespace fireWallParser
         private Queue<AgnitumLog> AgnitumFileReader(string fNameAgnitum)
         {
             Queue<AgnitumLog> tmpQueue = new Queue<AgnitumLog>();
-            string tmpStr = string.Empty;
             using (StreamReader sr = new StreamReader(fNameAgnitum))
             {
                 while (!sr.EndOfStream)
